@@ -23,7 +23,7 @@ namespace DSWordAddIn2007
             UpdateStatus();
         }
 
-        public bool IsDSWINDoc() { return DSWin.Running != null && Application.ActiveDocument.FullName == DSWin.Running.DocName; }
+        public bool IsDSWINDoc() { return DSWin.Running != null && Application.Documents.Count > 0 && Application.ActiveDocument.FullName == DSWin.Running.DocName; }
 
         public void UpdateStatus()
         {
@@ -54,7 +54,7 @@ namespace DSWordAddIn2007
             }
         }
 
-        public bool GetShowFieldCodes() { return Application.ActiveWindow.View.ShowFieldCodes; }
+        public bool GetShowFieldCodes() { return Application.Documents.Count > 0 && Application.ActiveWindow.View.ShowFieldCodes; }
 
         public bool TogglePreview() { return Application.ActiveWindow.View.ShowFieldCodes = !GetShowFieldCodes(); }
 
@@ -81,7 +81,7 @@ namespace DSWordAddIn2007
             for (serienBriefIndex = 0; serienBriefIndex < DSWin.Running.Recipients.Length; serienBriefIndex++)
             {
                 UpdateFields();
-                Application.ActiveDocument.PrintOut();
+                Application.ActiveDocument.PrintOut(Background: false);
             }
             SetSerienBriefIndex(shown);
         }

@@ -1,4 +1,4 @@
-// Stand-in for the VSTO ribbon runtime: holds the controls, draws nothing.
+// Stand-in for the VSTO ribbon runtime.
 using System;
 using System.Collections.Generic;
 

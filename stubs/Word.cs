@@ -1,4 +1,4 @@
-// Stand-in for Word's object model: a document is just the row of its fields.
+// Stand-in for Word's object model: a document is its fields.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,13 +11,14 @@ namespace Microsoft.Office.Interop.Word
     public class Application
     {
         public Document ActiveDocument = new Document();
+        public List<Document> Documents = new List<Document>();
         public Window ActiveWindow = new Window();
         public Selection Selection;
         public event Action DocumentChange;
 
         public void Open(string fullName)
         {
-            ActiveDocument = new Document { FullName = fullName };
+            Documents.Add(ActiveDocument = new Document { FullName = fullName });
             Selection = new Selection { Fields = ActiveDocument.Fields };
             DocumentChange();
         }
@@ -40,6 +41,6 @@ namespace Microsoft.Office.Interop.Word
         public Fields Fields = new Fields();
         public string Text(bool fieldCodes) { return string.Join(" ", Fields.ConvertAll(f => fieldCodes ? "{" + f.Code.Text + "}" : f.Result.Text)); }
         public void Save() { File.WriteAllText(FullName, Text(false)); }
-        public void PrintOut() { Console.WriteLine("Druck: " + Text(false)); }
+        public void PrintOut(bool Background) { Console.WriteLine("Druck: " + Text(false)); }
     }
 }
