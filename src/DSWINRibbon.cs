@@ -199,7 +199,7 @@ namespace DSWordAddIn2007
                                      serienBriefEmpfIndex >= 0 && 
                                      serienBriefEmpfIndex <= serienBriefEmpfCount;
 
-            serienbriefgroup.Visible = Globals.ThisAddIn.IsDSWINDoc() && isSerienBriefEmpf ? true : false;
+            serienbriefgroup.Visible = Globals.ThisAddIn.IsDSWINDoc() && isSerienBriefEmpf;
 
             Globals.ThisAddIn.AddLog("Ribbon::SetStatusText - SerienbriefCount: " + serienBriefEmpfCount + ", SerienbriefIndex: " + serienBriefEmpfIndex, LogLevel.All);
             Globals.ThisAddIn.AddLog("Ribbon::SetStatusText - IsSerienbrief: " + isSerienBriefEmpf.ToString() +
