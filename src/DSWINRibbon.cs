@@ -82,8 +82,7 @@ namespace DSWordAddIn2007
         private void InsertButton_Click(object sender, RibbonControlEventArgs e)
         {
             InsertFieldForm insertForm = new InsertFieldForm();
-            DialogResult result = insertForm.ShowDialog();
-            if (result == DialogResult.OK)
+            if (insertForm.ShowDialog() == DialogResult.OK)
             {
                 if (insertForm.FieldName.Length == 0)
                     return;
