@@ -117,11 +117,11 @@ namespace DSWordAddIn2007
                     txt = "Es ist ein unbekannter Fehler aufgetreten.";
                     break;
             }
-            LogLevel ll = Globals.ThisAddIn.getLogLevel();
-            if (ll != LogLevel.Off)
+            LogLevel logLevel = Globals.ThisAddIn.getLogLevel();
+            if (logLevel != LogLevel.Off)
             {
                 txt += "\r\n\r\nLogLevel: ";
-                txt += ll.ToString();
+                txt += logLevel.ToString();
                 txt += "\r\nLog-Pfad: ";
                 txt += Path.GetTempPath();
                 txt += "dswinwrd.log";
